@@ -127,8 +127,7 @@ namespace AxMPClientXMLAxLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("getCurrentView", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.getCurrentView(type);
-            return retVal;
+            return this.ocx.getCurrentView(type);
         }
         
         /// <summary>
@@ -138,8 +137,7 @@ namespace AxMPClientXMLAxLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("saveCurrentViewToFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.saveCurrentViewToFile();
-            return retVal;
+            return this.ocx.saveCurrentViewToFile();
         }
         
         /// <summary>
@@ -149,8 +147,7 @@ namespace AxMPClientXMLAxLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("getVersion", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retVal = this.ocx.getVersion();
-            return retVal;
+            return this.ocx.getVersion();
         }
         
         /// <summary>
@@ -160,8 +157,7 @@ namespace AxMPClientXMLAxLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("getInternalControl", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retVal = this.ocx.getInternalControl();
-            return retVal;
+            return this.ocx.getInternalControl();
         }
         
         /// <summary>
@@ -171,8 +167,7 @@ namespace AxMPClientXMLAxLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("getSelectedPanes", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retVal = this.ocx.getSelectedPanes();
-            return retVal;
+            return this.ocx.getSelectedPanes();
         }
         
         /// <summary>
@@ -184,8 +179,7 @@ namespace AxMPClientXMLAxLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("getPane", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retVal = this.ocx.getPane(x, y, flags);
-            return retVal;
+            return this.ocx.getPane(x, y, flags);
         }
         
         /// <summary>
@@ -195,8 +189,7 @@ namespace AxMPClientXMLAxLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("isPaneRotation", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retVal = this.ocx.isPaneRotation(x, y, flags);
-            return retVal;
+            return this.ocx.isPaneRotation(x, y, flags);
         }
         
         /// <summary>
@@ -228,8 +221,7 @@ namespace AxMPClientXMLAxLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("getSinglePaneControl", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retVal = this.ocx.getSinglePaneControl();
-            return retVal;
+            return this.ocx.getSinglePaneControl();
         }
         
         /// <summary>

@@ -18,16 +18,14 @@ namespace AxMPClientXMLAxLib
 
         public virtual void onMPClientEvent(int eventID, int eventType, string objectUID, string objectName, string objectType, string hostUID, string eventXml)
         {
-            AxMPClientXMLAxLib._IMPClientXMLAxEvents_onMPClientEventEvent onMPClientEventEvent = new _IMPClientXMLAxEvents_onMPClientEventEvent(eventID, eventType, objectUID, objectName, objectType, hostUID, eventXml);
             // The hosting control, not this sink, is passed as sender, so form handlers see the
             // control that raised the event.
-            this.parent.RaiseOnonMPClientEvent(this.parent, onMPClientEventEvent);
+            this.parent.RaiseOnonMPClientEvent(this.parent, new _IMPClientXMLAxEvents_onMPClientEventEvent(eventID, eventType, objectUID, objectName, objectType, hostUID, eventXml));
         }
 
         public virtual void onAnalyticsEvent(int context, int eventCode, object eventData)
         {
-            AxMPClientXMLAxLib._IMPClientXMLAxEvents_onAnalyticsEventEvent onAnalyticsEventEvent = new _IMPClientXMLAxEvents_onAnalyticsEventEvent(context, eventCode, eventData);
-            this.parent.RaiseOnonAnalyticsEvent(this.parent, onAnalyticsEventEvent);
+            this.parent.RaiseOnonAnalyticsEvent(this.parent, new _IMPClientXMLAxEvents_onAnalyticsEventEvent(context, eventCode, eventData));
         }
     }
 }
